@@ -8,6 +8,48 @@ namespace AxSuperMapLib
 	/// The event classes expose public mutable fields rather than properties. For the events whose
 	/// values travel back, the multicaster reads these fields after the handlers return.
 	/// </summary>
+	public class _DSuperMapEvents_MouseDownEvent 
+	{
+		public short button;
+		public short shift;
+		public int x;
+		public int y;
+		public _DSuperMapEvents_MouseDownEvent(short button,short shift,int x,int y)
+		{
+			this.button = button;
+			this.shift = shift;
+			this.x = x;
+			this.y = y;
+		}
+	}
+	public class _DSuperMapEvents_MouseMoveEvent 
+	{
+		public short button;
+		public short shift;
+		public int x;
+		public int y;
+		public _DSuperMapEvents_MouseMoveEvent(short button,short shift,int x,int y)
+		{
+			this.button = button;
+			this.shift = shift;
+			this.x = x;
+			this.y = y;
+		}
+	}
+	public class _DSuperMapEvents_MouseUpEvent 
+	{
+		public short button;
+		public short shift;
+		public int x;
+		public int y;
+		public _DSuperMapEvents_MouseUpEvent(short button,short shift,int x,int y)
+		{
+			this.button = button;
+			this.shift = shift;
+			this.x = x;
+			this.y = y;
+		}
+	}
 	public class _DSuperMapEvents_KeyDownEvent 
 	{
 		/// <summary>
@@ -202,6 +244,21 @@ namespace AxSuperMapLib
 			this.nGeometryID = nGeometryID;
 		}
 	}
+	public class _DSuperMapEvents_AfterPointInputEvent 
+	{
+		/// <summary>
+		/// These values are written back to the control after AfterPointInput handlers run.
+		/// </summary>
+		public double dx;
+		public double dy;
+		public double dz;
+		public _DSuperMapEvents_AfterPointInputEvent(double dx,double dy,double dz)
+		{
+			this.dx = dx;
+			this.dy = dy;
+			this.dz = dz;
+		}
+	}
 	public class _DSuperMapEvents_OnCustomGeometryCreateEvent 
 	{
 		/// <summary>
@@ -347,6 +404,34 @@ namespace AxSuperMapLib
 			this.dTotalLength = dTotalLength;
 			this.dTotalArea = dTotalArea;
 			this.nButtonClicked = nButtonClicked;
+		}
+	}
+	public class _DSuperMapEvents_MouseLeaveEvent 
+	{
+		public short button;
+		public short shift;
+		public int x;
+		public int y;
+		public _DSuperMapEvents_MouseLeaveEvent(short button,short shift,int x,int y)
+		{
+			this.button = button;
+			this.shift = shift;
+			this.x = x;
+			this.y = y;
+		}
+	}
+	public class _DSuperMapEvents_MouseHoverEvent 
+	{
+		public short button;
+		public short shift;
+		public int x;
+		public int y;
+		public _DSuperMapEvents_MouseHoverEvent(short button,short shift,int x,int y)
+		{
+			this.button = button;
+			this.shift = shift;
+			this.x = x;
+			this.y = y;
 		}
 	}
 	#endregion
